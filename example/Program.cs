@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ComponentSpace.Ftp;
 
 namespace ComponentSpace.Ftp.Example
 {

@@ -21,6 +21,7 @@ namespace ComponentSpace.Ftp
         public static DateTime ToDateTime(string date, string time)
         {
             DateTime now = DateTime.Now;
+            string text = date + " " + time;
             DateTime dateTime;
 
             // Unix lists recent items with a time instead of a year: the current year, or the one
@@ -28,11 +29,11 @@ namespace ComponentSpace.Ftp
             if (TryParse(date + " " + now.Year + " " + time, out dateTime))
                 return dateTime > now.AddDays(1) ? dateTime.AddYears(-1) : dateTime;
 
-            if (TryParse(date + " " + time, out dateTime))
+            if (TryParse(text, out dateTime))
                 return dateTime;
 
             // Other formats are locale dependent, so they are read in the current culture.
-            return DateTime.Parse(date + " " + time);
+            return DateTime.Parse(text);
         }
 
         // Month names and AM/PM are read in English whatever the current culture.
