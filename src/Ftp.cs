@@ -44,11 +44,9 @@ namespace ComponentSpace.Ftp
 			tracedText.Append(": ");
 			tracedText.Append(text);
 
-			string t = tracedText.ToString();
-
 			if (traceSwitch.Enabled)
 			{
-				System.Diagnostics.Trace.WriteLine(t);
+				System.Diagnostics.Trace.WriteLine(tracedText.ToString());
 				// Flushes after every line so that trace output is not lost if the process ends
 				// unexpectedly.
 				System.Diagnostics.Trace.Flush();
